@@ -1,0 +1,9 @@
+namespace _3D_Platformer.Levels
+{
+    class BestTimes
+    {
+        public BestTimes()
+        {
+        }
+    }
+}
