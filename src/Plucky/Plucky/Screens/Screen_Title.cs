@@ -101,7 +101,7 @@ namespace _3D_Platformer
                 if (splashCountdownTimer > 0)
                     spriteBatch.Draw(splash, new Vector2(0, 0), Color.White);
                 else
-                    spriteBatch.Draw(splash, new Vector2(0, 0), new Color(255, 255, 255, (byte)splashCountdownTimer));
+                    spriteBatch.Draw(splash, new Vector2(0, 0), new Color(255, 255, 255, (int)(byte)(int)splashCountdownTimer));
             }
             spriteBatch.End();
         }
