@@ -291,7 +291,7 @@ namespace _3D_Platformer
 
             CurrentScreen.customDraw(spriteBatch);
 
-            spriteBatch.Begin();
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             if (GameState == GameState.Playing && ShowHUD)
             {
                 spriteBatch.DrawString(spriteFont, convertMillisecondsToTime(levelTimer), new Vector2(42, 32), Color.Black);
