@@ -85,20 +85,31 @@ static class Models
                     indices.Add((ushort)(first + i));
             }
 
-            w.Write7BitEncodedInt(5); // index buffer: 16-bit, byte count, data
-            w.Write(true);
-            w.Write(indices.Count * 2);
-            foreach (ushort i in indices)
-                w.Write(i);
-
-            w.Write7BitEncodedInt(6); // basic effect
-            w.Write(name + "_0");     // texture, relative to the model's folder
-            foreach (float c in new[] { 1f, 1, 1, 0, 0, 0, 0, 0, 0 })
-                w.Write(c);           // diffuse, emissive, specular colours
-            w.Write(16f);             // specular power
-            w.Write(1f);              // alpha
-            w.Write(false);           // vertex colours
+            WriteIndexBuffer(w, 5, indices);
+            WriteBasicEffect(w, 6, name + "_0");
         });
+    }
+
+    /// <summary>A 16-bit index buffer (after the reader index <paramref name="reader"/>).</summary>
+    public static void WriteIndexBuffer(BinaryWriter w, int reader, List<ushort> indices)
+    {
+        w.Write7BitEncodedInt(reader);
+        w.Write(true);
+        w.Write(indices.Count * 2);
+        foreach (ushort i in indices)
+            w.Write(i);
+    }
+
+    /// <summary>A white BasicEffect whose texture is the external reference <paramref name="texture"/>, relative to the model's folder.</summary>
+    public static void WriteBasicEffect(BinaryWriter w, int reader, string texture)
+    {
+        w.Write7BitEncodedInt(reader);
+        w.Write(texture);
+        foreach (float c in new[] { 1f, 1, 1, 0, 0, 0, 0, 0, 0 })
+            w.Write(c);           // diffuse, emissive, specular colours
+        w.Write(16f);             // specular power
+        w.Write(1f);              // alpha
+        w.Write(false);           // vertex colours
     }
 
     static void WriteName(BinaryWriter w, string name)

@@ -157,7 +157,7 @@ static class PlayerModel
     public static void Write(string path)
     {
         string texture = Path.GetFileName(path) + "_0";
-        WriteTexture(Path.Combine(Path.GetDirectoryName(path)!, texture), Xnb.Colour("#f0c020"));
+        Textures.WriteTexture(path + "_0", 4, 4, Xnb.Colour("#f0c020"));
 
         // The mesh: 24 vertices and 12 triangles per box, each vertex fully weighted to its box's bone.
         var vertices = new MemoryStream();
@@ -293,22 +293,9 @@ static class PlayerModel
             w.Write((uint)vertexCount);
             w.Write(vertices.ToArray());
 
-            // Shared resource 2: the 16-bit index buffer.
-            w.Write7BitEncodedInt(indexBufferReader);
-            w.Write(true);
-            w.Write(indices.Count * 2);
-            foreach (ushort i in indices)
-                w.Write(i);
-
-            // Shared resource 3: a BasicEffect with the external texture.
-            w.Write7BitEncodedInt(effectReader);
-            w.Write(texture);
-            w.Write(1f); w.Write(1f); w.Write(1f);    // diffuse
-            w.Write(0f); w.Write(0f); w.Write(0f);    // emissive
-            w.Write(0.2f); w.Write(0.2f); w.Write(0.2f); // specular
-            w.Write(16f);                              // specular power
-            w.Write(1f);                               // alpha
-            w.Write(false);                            // vertex colours
+            // Shared resources 2 and 3: the 16-bit index buffer and a BasicEffect with the external texture.
+            Models.WriteIndexBuffer(w, indexBufferReader, indices);
+            Models.WriteBasicEffect(w, effectReader, texture);
         });
     }
 
@@ -317,21 +304,5 @@ static class PlayerModel
         for (int row = 0; row < 4; row++)
             for (int column = 0; column < 4; column++)
                 w.Write(m[row, column]);
-    }
-
-    /// <summary>A 4x4 Color texture of one colour, one mip level.</summary>
-    static void WriteTexture(string path, (byte R, byte G, byte B) colour)
-    {
-        Xnb.Write(path, ["Microsoft.Xna.Framework.Content.Texture2DReader" + Xnb.Graphics], 0, w =>
-        {
-            w.Write7BitEncodedInt(1);
-            w.Write(0); // SurfaceFormat.Color
-            w.Write(4);
-            w.Write(4);
-            w.Write(1);
-            w.Write(4 * 4 * 4);
-            for (int i = 0; i < 16; i++)
-                w.Write([colour.R, colour.G, colour.B, (byte)255]);
-        });
     }
 }
