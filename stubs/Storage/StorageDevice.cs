@@ -1,5 +1,6 @@
 // Stands in for XNA 4.0's Microsoft.Xna.Framework.Storage (dropped by MonoGame):
-// one storage device whose containers are folders under Documents/SavedGames.
+// one storage device whose containers are folders under Documents/SavedGames. As in XNA, only one
+// container is open at a time: another can't be opened until it is disposed.
 using System;
 using System.IO;
 using System.Threading;
@@ -9,6 +10,7 @@ namespace Microsoft.Xna.Framework.Storage
     public sealed class StorageDevice
     {
         static readonly StorageDevice device = new StorageDevice();
+        internal StorageContainer openContainer;
 
         public bool IsConnected
         {
@@ -27,10 +29,13 @@ namespace Microsoft.Xna.Framework.Storage
 
         public IAsyncResult BeginOpenContainer(string displayName, AsyncCallback callback, object state)
         {
+            if (openContainer != null)
+                throw new InvalidOperationException("A container is already open; dispose it before opening another.");
             string documents = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.DoNotVerify);
             string path = Path.Combine(documents, "SavedGames", displayName);
             Directory.CreateDirectory(path);
-            return new CompletedResult(new StorageContainer(path), callback, state);
+            openContainer = new StorageContainer(this, path);
+            return new CompletedResult(openContainer, callback, state);
         }
 
         public StorageContainer EndOpenContainer(IAsyncResult result)
@@ -41,10 +46,12 @@ namespace Microsoft.Xna.Framework.Storage
 
     public sealed class StorageContainer : IDisposable
     {
+        readonly StorageDevice device;
         readonly string path;
 
-        internal StorageContainer(string path)
+        internal StorageContainer(StorageDevice device, string path)
         {
+            this.device = device;
             this.path = path;
         }
 
@@ -70,6 +77,8 @@ namespace Microsoft.Xna.Framework.Storage
 
         public void Dispose()
         {
+            if (device.openContainer == this)
+                device.openContainer = null;
         }
     }
 

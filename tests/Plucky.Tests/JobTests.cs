@@ -286,6 +286,8 @@ public partial class PluckyTests(GameHost host)
     {
         host.Run(() =>
         {
+            File.Delete(host.SavePath);
+            Game.saveGame.Load(); // a first start: with no save yet, the load falls back to defaults
             Game.bestTimes[3, 4] = 77777;
             Game.ShowHUD = Game.InvertedCamera = false;
             Game.saveGame.Save();

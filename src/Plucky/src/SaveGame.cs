@@ -171,6 +171,7 @@ namespace _3D_Platformer
         /// <param name="storageDevice"></param>
         private void doLoad(StorageDevice storageDevice)
         {
+            StorageContainer container = null;
             try
             {
                 // Open a storage container.
@@ -179,7 +180,7 @@ namespace _3D_Platformer
                     storageDevice.BeginOpenContainer(GAME_NAME, null, null);
                 result.AsyncWaitHandle.WaitOne();
 
-                StorageContainer container =
+                container =
                     storageDevice.EndOpenContainer(result);
                 result.AsyncWaitHandle.Close();
 
@@ -210,6 +211,9 @@ namespace _3D_Platformer
             }
             catch
             {
+                // Dispose the container if it was opened, so that it can be opened again
+                if (container != null)
+                    container.Dispose();
                 for (int i = 0; i < 4; i++)
                 {
                     for (int j = 0; j < 5; j++)
