@@ -1,9 +1,11 @@
+using System.Globalization;
 using ContentBuilder;
 
 // Makes the game's placeholder content from the plain asset list (assets.txt):
 //   dotnet ContentBuilder.dll assets.txt OUTPUT_CONTENT_FOLDER
 // Each line is: asset-path kind arguments...; '#' starts a comment line.
 string list = args[0], output = args[1];
+CultureInfo.CurrentCulture = CultureInfo.InvariantCulture; // the list's numbers use a decimal point in every culture
 var cues = new List<(string Name, bool Loop)>();
 
 foreach (string line in File.ReadAllLines(list))

@@ -23,6 +23,20 @@ public partial class PluckyTests
     }
 
     [Fact]
+    public void ContentBuilder_ReadsDecimalPointSizesUnderACommaCulture()
+    {
+        var dir = Directory.CreateDirectory(Path.Combine(host.Home, "content")).FullName;
+        File.WriteAllText(Path.Combine(dir, "assets.txt"), "box\tmodel\t0.5 1.5 2\t#ffffff\n");
+        var builder = new System.Diagnostics.ProcessStartInfo("dotnet",
+            [AppContext.BaseDirectory.Replace("tests/Plucky.Tests", "ContentBuilder") + "ContentBuilder.dll", Path.Combine(dir, "assets.txt"), dir]);
+        builder.Environment["LC_ALL"] = "de_DE.UTF-8";
+        System.Diagnostics.Process.Start(builder).WaitForExit();
+
+        var model = host.Run(() => new Microsoft.Xna.Framework.Content.ContentManager(Game.Services, dir).Load<Model>("box"));
+        Assert.Equal(new Vector3(0.25f, 0.75f, 1).Length(), model.Meshes[0].BoundingSphere.Radius, 4);
+    }
+
+    [Fact]
     public void Player_LandsOnPlatformsAndBouncyOnesThrowItUp()
     {
         host.Arena();
