@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Plucky.Tests;
 
-/// <summary>The rules, branches and error paths the jobs rest on.</summary>
+/// <summary>The rules, branches and error paths that play rests on.</summary>
 public partial class PluckyTests
 {
 

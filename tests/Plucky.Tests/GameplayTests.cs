@@ -8,7 +8,7 @@ namespace Plucky.Tests;
 
 /// <summary>
 /// The tests of the one game of the run, in the order written (the first ones see its start):
-/// here one test for each job the game offers, in the order a player meets them.
+/// here one test for each part of play, in the order a player meets them.
 /// </summary>
 [Collection("Game")]
 public partial class PluckyTests(GameHost host)
