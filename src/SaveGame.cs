@@ -98,6 +98,8 @@ namespace _3D_Platformer
         /// <param name="storageDevice">The device to write the save data to</param>
         private void doSave(StorageDevice storageDevice)
         {
+            StorageContainer container = null;
+            Stream stream = null;
             try
             {
                 // Open a storage container by calling BeginOpenContainer.
@@ -114,7 +116,7 @@ namespace _3D_Platformer
                 // store the container object - if all went will we should now be able to
                 // finally access it - everything before this was basically setting up
                 // an asynchronous task and waiting for it to complete
-                StorageContainer container = storageDevice.EndOpenContainer(result);
+                container = storageDevice.EndOpenContainer(result);
 
                 // Close the wait handle
                 result.AsyncWaitHandle.Close();
@@ -127,7 +129,7 @@ namespace _3D_Platformer
                     container.DeleteFile(filename);
 
                 // Create the file.
-                Stream stream = container.CreateFile(filename);
+                stream = container.CreateFile(filename);
                 // Convert the object to XML data and put it in the stream
                 System.Xml.Serialization.XmlSerializer serializer =
                     new
@@ -144,6 +146,11 @@ namespace _3D_Platformer
             }
             catch
             {
+                // Close the file and dispose the container if they were opened, so that the next try can open them again
+                if (stream != null)
+                    stream.Close();
+                if (container != null)
+                    container.Dispose();
                 game.VictoryScreen.allDone = false;
             }
         }
@@ -172,6 +179,7 @@ namespace _3D_Platformer
         private void doLoad(StorageDevice storageDevice)
         {
             StorageContainer container = null;
+            Stream stream = null;
             try
             {
                 // Open a storage container.
@@ -190,7 +198,7 @@ namespace _3D_Platformer
 
                 
                 // Open the file.
-                Stream stream = container.OpenFile(filename, FileMode.Open);
+                stream = container.OpenFile(filename, FileMode.Open);
                 System.Xml.Serialization.XmlSerializer serializer =
                     new
                             System.Xml.Serialization.XmlSerializer(typeof(GameData));
@@ -211,7 +219,9 @@ namespace _3D_Platformer
             }
             catch
             {
-                // Dispose the container if it was opened, so that it can be opened again
+                // Close the file and dispose the container if they were opened, so that they can be opened again
+                if (stream != null)
+                    stream.Close();
                 if (container != null)
                     container.Dispose();
                 for (int i = 0; i < 4; i++)

@@ -299,6 +299,16 @@ public partial class PluckyTests(GameHost host)
         Assert.Equal(77777, Game.bestTimes[3, 4]);
         Assert.False(Game.ShowHUD || Game.InvertedCamera);
         host.Run(() => Game.ShowHUD = Game.InvertedCamera = true);
+
+        // a folder where the save file goes makes a save fail; once it is gone, the victory screen's next try saves
+        File.Delete(host.SavePath);
+        Directory.CreateDirectory(host.SavePath);
+        host.Run(() => Game.saveGame.Save());
+        Assert.False(Game.VictoryScreen.allDone);
+        Directory.Delete(host.SavePath);
+        host.Run(() => Game.saveGame.Save());
+        Assert.True(Game.VictoryScreen.allDone);
+        host.Run(() => Game.VictoryScreen.allDone = false);
     }
 
     [Fact]

@@ -368,6 +368,8 @@ public partial class PluckyTests
             });
             Assert.Equal(0, Game.bestTimes[1, 1]);
             Assert.True(Game.ShowHUD && Game.InvertedCamera && Game.TitleScreen.allDone);
+            if (contents != null)
+                File.Open(host.SavePath, FileMode.Open).Dispose(); // the failed load let go of the file
         }
         File.Delete(host.SavePath);
     }
